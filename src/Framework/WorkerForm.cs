@@ -268,11 +268,11 @@ namespace TalveTo.look4me.Framework
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-            // Moves the selection to the previous tab only while that index stays above 0, then
-            // removes this form's tab and unregisters it by Name.
+            // Moves the selection to the previous tab, the first one included, then removes this
+            // form's tab and unregisters it by Name.
             int j = this.BaseTabCtrl.SelectedIndex;
             j--;
-            if (j > 0)
+            if (j >= 0)
             {
                 this.BaseTabCtrl.SelectedIndex = j;
             }
