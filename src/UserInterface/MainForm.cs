@@ -61,7 +61,14 @@ namespace TalveTo.look4me.UserInterface
 			TabForm form = GetSelectedForm();
 			if (form != null)
 			{
+				// Mono's TabControl fails when the focus is in the last page as it is removed, and
+				// shows no page after the first one is removed.
+				m_tabCtrl.Focus();
 				form.Close();
+				if (m_tabCtrl.SelectedTab != null)
+				{
+					m_tabCtrl.SelectedTab.Show();
+				}
 			}
 		}
 
