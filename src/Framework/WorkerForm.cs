@@ -21,7 +21,7 @@ namespace TalveTo.look4me.Framework
 		private Label resultLabel;
 		private BackgroundWorker backgroundWorker1;
 		private int m_actionValue;
-		private ArrayList m_resultList;
+		private ArrayList m_resultList = new ArrayList();
 		private SearchAction m_wpa;
 
         public int ActionValue
@@ -68,8 +68,8 @@ namespace TalveTo.look4me.Framework
             this.TextResults = txtOutput;
    
             this.functionGroup.Text = "Input";
-            // Turned off because SearchAction callbacks run on the worker thread and write into
-            // textBox2 directly.
+            // Turned off because SearchAction callbacks run on the worker thread; CommonCallBack
+            // hands its write into textBox2 to the UI thread.
             CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -138,7 +138,7 @@ namespace TalveTo.look4me.Framework
 			startAsyncButton.Enabled = true;
 			cancelAsyncButton.Enabled = false;
 			// Called on every completion, including errors and cancellation, so it reads whatever
-			// m_resultList was set to by the last WorkerExecute.
+			// m_resultList was set to by the last WorkerExecute, an empty list before the first.
 			WorkerCompleted();
 		}
 
@@ -226,8 +226,9 @@ namespace TalveTo.look4me.Framework
         public void CommonCallBack(Framework.ValueObject vo)
        {
            ExtractorCurrentResultsValueObject ec = (ExtractorCurrentResultsValueObject)vo;
-           // Newest link goes on top of the processed-links log.
-           textBox2.Text = ec.Links + "\r\n" + textBox2.Text; 
+           // Newest link goes on top of the processed-links log. Called on the worker thread, it
+           // writes through Invoke, as Mono's TextBox breaks when written from another thread.
+           Invoke((MethodInvoker)delegate { textBox2.Text = ec.Links + "\r\n" + textBox2.Text; });
        }
     /*************** Profile Processing ***************************************/
        public override void doPopulateProfile()
