@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Xml.Serialization;
 using TalveTo.look4me.Framework;
 using TalveTo.look4me.Model;
 
@@ -6,13 +8,21 @@ namespace TalveTo.look4me.Action
 {
 	/// <summary>
 	/// Pipeline step whose restored ClientModelHolder is read through GetResult once the action has
-	/// run.
+	/// run: read from ClientSettings.xml in Singleton.AppPath, or null when there is no such file.
 	/// </summary>
 	public class DeSerializeAction : Framework.Action
 	{        
         private ClientModelHolder c;
 		protected override void doExecute()
 		{
+			string fileName = Singleton.AppPath + "ClientSettings.xml";
+			if (File.Exists(fileName))
+			{
+				using (StreamReader sr = File.OpenText(fileName))
+				{
+					c = (ClientModelHolder)new XmlSerializer(typeof(ClientModelHolder)).Deserialize(sr);
+				}
+			}
 		}
 
         public ClientModelHolder GetResult()
