@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using TalveTo.look4me.Model;
 
 namespace TalveTo.look4me.Framework
@@ -80,6 +82,38 @@ namespace TalveTo.look4me.Framework
 		/// </summary>
 		public virtual void doPopulateForm()
 		{
+		}
+
+		/// <summary>
+		/// Writes the form's profile, filled by doPopulateProfile, to the file as XML.
+		/// </summary>
+		public void SaveProfile(string fileName)
+		{
+			doPopulateProfile();
+			using (StreamWriter sw = new StreamWriter(fileName))
+			{
+				new XmlSerializer(typeof(ProfileValueObject)).Serialize(sw, ProfileValueObjectHolder);
+			}
+		}
+
+		/// <summary>
+		/// Reads a profile file into the form given, or, when that is null, into a form that
+		/// FormsActivator opens in tabCtrl for the profile's ProfileAction; returns that form.
+		/// </summary>
+		public static TabForm OpenProfile(string fileName, TabForm form, TabControl tabCtrl)
+		{
+			ProfileValueObject profile;
+			using (StreamReader sr = File.OpenText(fileName))
+			{
+				profile = (ProfileValueObject)new XmlSerializer(typeof(ProfileValueObject)).Deserialize(sr);
+			}
+			if (form == null)
+			{
+				form = FormsActivator.Activate(profile.ProfileAction, tabCtrl);
+			}
+			form.ProfileValueObjectHolder = profile;
+			form.doPopulateForm();
+			return form;
 		}
 	}
 }
