@@ -12,7 +12,7 @@ namespace TalveTo.look4me.Tests
 		/// <summary>
 		/// Points Singleton at the test's output folder, where the program's data files are copied.
 		/// </summary>
-		public static void UseOutputFolder()
+		internal static void UseOutputFolder()
 		{
 			Singleton.AppPath = AppDomain.CurrentDomain.BaseDirectory;
 		}
