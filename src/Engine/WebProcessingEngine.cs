@@ -28,7 +28,6 @@ namespace TalveTo.look4me.Engine
 		private int							m_maxUri;
 		private Framework.Action			m_action;
 		private BackgroundWorker			m_worker;
-		private DoWorkEventArgs				m_workerevent;
 
 		public WebProcessingEngine(Uri startUri, int maxUri, Framework.Action action, BackgroundWorker worker, DoWorkEventArgs workerevent)
 		{
@@ -36,7 +35,6 @@ namespace TalveTo.look4me.Engine
 			m_maxUri = maxUri;
 			m_action = action;
 			m_worker = worker;
-			m_workerevent = workerevent;
 		}
 
 		public void Execute()

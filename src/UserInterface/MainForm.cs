@@ -43,15 +43,10 @@ namespace TalveTo.look4me.UserInterface
 			FormsActivator.Activate(FormsActivator.EXTRACTORFORM, m_tabCtrl);
 		}
 
-		public TabControl BaseTabCtrl
-		{
-			get { return m_tabCtrl; }
-		}
-
 		/// <summary>
 		/// The form of the selected tab, or null when no tab is open.
 		/// </summary>
-		public TabForm GetSelectedForm()
+		private TabForm GetSelectedForm()
 		{
 			if (m_tabCtrl.SelectedTab == null)
 			{
