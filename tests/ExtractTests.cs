@@ -27,6 +27,34 @@ namespace TalveTo.look4me.Tests
 			return form.Controls.Find(name, true)[0].Text;
 		}
 
+		/// <summary>
+		/// Clicks Start and waits for the result, closing the error message a failed run shows.
+		/// </summary>
+		private static void Run(Form form, string result)
+		{
+			using (Timer closer = new Timer())
+			{
+				closer.Tick += delegate
+				{
+					foreach (Form open in new ArrayList(Application.OpenForms))
+					{
+						if (open.Text == "Error")
+						{
+							open.Close();
+						}
+					}
+				};
+				closer.Start();
+				((Button)form.Controls.Find("startAsyncButton", true)[0]).PerformClick();
+				DateTime limit = DateTime.Now.AddSeconds(30);
+				while (ControlText(form, "resultLabel") != result && DateTime.Now < limit)
+				{
+					Application.DoEvents();
+				}
+			}
+			Assert.Equal(result, ControlText(form, "resultLabel"));
+		}
+
 		[Fact]
 		public void StartListsEachTitleOnceWithTheCountAndTheLinksProcessed()
 		{
@@ -44,19 +72,20 @@ namespace TalveTo.look4me.Tests
 				form.ProfileValueObjectHolder.Expressions = new string[] { ControlText(form, "textBoxExpressions") };
 				form.doPopulateForm();
 
-				((Button)form.Controls.Find("startAsyncButton", true)[0]).PerformClick();
-				DateTime limit = DateTime.Now.AddSeconds(30);
-				while (ControlText(form, "resultLabel") != "Success" && DateTime.Now < limit)
-				{
-					Application.DoEvents();
-				}
+				Run(form, "Success");
 
-				Assert.Equal("Success", ControlText(form, "resultLabel"));
 				Assert.Equal("Home\r\nPage A\r\nPage B", form.TextResults.Text);
 				Assert.Equal("3", ControlText(form, "countlabel"));
 				Assert.StartsWith(site.BaseUri + "c.htm\r\n", form.TextProcess.Text);
 				Assert.Contains(site.BaseUri + "missing.html failed", form.TextProcess.Text);
 				Assert.EndsWith(site.BaseUri + "index.html\r\nStarted...", form.TextProcess.Text);
+
+				// A later run that fails lists nothing rather than the results of the one before.
+				form.ProfileValueObjectHolder.ProfileURL = "";
+				form.doPopulateForm();
+				Run(form, "Failed");
+				Assert.Equal("", form.TextResults.Text);
+				Assert.Equal("0", ControlText(form, "countlabel"));
 				form.Close();
 			}
 		}

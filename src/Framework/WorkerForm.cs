@@ -137,8 +137,8 @@ namespace TalveTo.look4me.Framework
 			functionGroup.Enabled = true;
 			startAsyncButton.Enabled = true;
 			cancelAsyncButton.Enabled = false;
-			// Called on every completion, including errors and cancellation, so it reads whatever
-			// m_resultList was set to by the last WorkerExecute, an empty list before the first.
+			// Called on every completion, including errors and cancellation, so it reads this run's
+			// m_resultList, left empty by VerifyAndSetup when the run failed before setting it.
 			WorkerCompleted();
 		}
 
@@ -152,14 +152,15 @@ namespace TalveTo.look4me.Framework
 
 
         /// <summary>
-        /// A fresh SearchAction is built for each run so its page counter and result list start at
-        /// zero.
+        /// A fresh SearchAction and result list are built for each run so its page counter and
+        /// results start at zero.
         /// </summary>
         protected int VerifyAndSetup()
         {
             txtOutput.Text = "";
             textBox2.Text = "Started...";
             m_wpa = new SearchAction();
+            m_resultList = new ArrayList();
             m_wpa.MaxURI = (int)this.spnProcessUriMax.Value;
             m_wpa.Uri = txtUri.Text;
             this.tabControlResults.SelectedTab = this.tabPage2;
