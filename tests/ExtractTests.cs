@@ -72,8 +72,11 @@ namespace TalveTo.look4me.Tests
 				form.ProfileValueObjectHolder.Expressions = new string[] { ControlText(form, "textBoxExpressions") };
 				form.doPopulateForm();
 
+				bool writtenFromWorker = false;
+				form.TextProcess.TextChanged += delegate { writtenFromWorker |= form.TextProcess.InvokeRequired; };
 				Run(form, "Success");
 
+				Assert.False(writtenFromWorker);
 				Assert.Equal("Home\r\nPage A\r\nPage B", form.TextResults.Text);
 				Assert.Equal("3", ControlText(form, "countlabel"));
 				Assert.StartsWith(site.BaseUri + "c.htm\r\n", form.TextProcess.Text);
