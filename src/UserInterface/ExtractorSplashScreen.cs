@@ -40,6 +40,8 @@ namespace TalveTo.look4me.UserInterface
             m_trackscreen = this;
             
             Clock = new System.Timers.Timer();
+            // Elapsed is raised on the UI thread through this form, which the handler closes.
+            Clock.SynchronizingObject = this;
             // 4000 ms, so the splash closes about four seconds after it is constructed.
             Clock.Interval = 4000;
             Clock.Start();
@@ -50,7 +52,7 @@ namespace TalveTo.look4me.UserInterface
 
 
         /// <summary>
-        /// Raised on a thread-pool thread by System.Timers.Timer, not on the UI thread.
+        /// Raised on the UI thread, as the splash screen is the timer's SynchronizingObject.
         /// </summary>
         public static void CloseDown(object source, ElapsedEventArgs e)
         {
