@@ -64,6 +64,8 @@ namespace TalveTo.look4me.UserInterface
 		protected override void Dispose(bool disposing)
 		{
 			m_bitmap.Dispose();
+			// Disposing the timer stops it, so the handler never runs for a closed splash screen.
+			Clock.Dispose();
 			base.Dispose(disposing);
             // Cleared so later code does not reach a disposed splash screen through the static
             // field.
