@@ -146,7 +146,8 @@ namespace TalveTo.look4me.Framework
 			} 
 			catch (Exception)
 			{
-				
+				// No instance is kept without its page extensions; the next GetInstance tries again.
+				m_instance = null;
 				throw;
 			}
 
