@@ -12,7 +12,7 @@ namespace TalveTo.look4me.Action
 	/// </summary>
 	public class DeSerializeAction : Framework.Action
 	{        
-        private ClientModelHolder c;
+        private ClientModelHolder m_clientModelHolder;
 		protected override void doExecute()
 		{
 			string fileName = Singleton.AppPath + "ClientSettings.xml";
@@ -20,14 +20,14 @@ namespace TalveTo.look4me.Action
 			{
 				using (StreamReader sr = File.OpenText(fileName))
 				{
-					c = (ClientModelHolder)new XmlSerializer(typeof(ClientModelHolder)).Deserialize(sr);
+					m_clientModelHolder = (ClientModelHolder)new XmlSerializer(typeof(ClientModelHolder)).Deserialize(sr);
 				}
 			}
 		}
 
         public ClientModelHolder GetResult()
         {
-            return c;
+            return m_clientModelHolder;
         }
     }
 }

@@ -86,9 +86,9 @@ namespace TalveTo.look4me.Framework
 
                 m_instance.m_frameWorkFormController = new ArrayList();
 			
-				DeSerializeAction desajo		=new DeSerializeAction();
-				desajo.Execute();
-				ClientModelHolder cm = desajo.GetResult();
+				DeSerializeAction deserializeAction		=new DeSerializeAction();
+				deserializeAction.Execute();
+				ClientModelHolder cm = deserializeAction.GetResult();
 				// When there is nothing deserialized, the app starts with default settings instead
 				// of failing.
 				if ( cm == null)
