@@ -22,7 +22,7 @@ namespace TalveTo.look4me.Framework
 		private BackgroundWorker backgroundWorker1;
 		private int m_actionValue;
 		private ArrayList m_resultList = new ArrayList();
-		private SearchAction m_wpa;
+		private SearchAction m_searchAction;
 
         public int ActionValue
         {
@@ -159,14 +159,14 @@ namespace TalveTo.look4me.Framework
         {
             txtOutput.Text = "";
             textBox2.Text = "Started...";
-            m_wpa = new SearchAction();
+            m_searchAction = new SearchAction();
             m_resultList = new ArrayList();
-            m_wpa.MaxURI = (int)this.spnProcessUriMax.Value;
-            m_wpa.Uri = txtUri.Text;
+            m_searchAction.MaxURI = (int)this.spnProcessUriMax.Value;
+            m_searchAction.Uri = txtUri.Text;
             this.tabControlResults.SelectedTab = this.tabPage2;
             // Only one expression is passed, taken as the whole text of the expression box.
-            m_wpa.Expressions = new String[1];
-            m_wpa.Expressions[0] = textBoxExpressions.Text;            
+            m_searchAction.Expressions = new String[1];
+            m_searchAction.Expressions[0] = textBoxExpressions.Text;            
       
             return 1;	
 
@@ -176,12 +176,12 @@ namespace TalveTo.look4me.Framework
         }
 		public void WorkerExecute(BackgroundWorker worker, DoWorkEventArgs e)
 		{
-			m_wpa.SetupWorkerEventForm(worker, e, this);
-			m_wpa.Execute();
+			m_searchAction.SetupWorkerEventForm(worker, e, this);
+			m_searchAction.Execute();
 			
 			// Runs on the worker thread; WorkerCompleted reads this list afterwards on the UI
 			// thread.
-			m_resultList = m_wpa.GetResult();
+			m_resultList = m_searchAction.GetResult();
 		}
 		/// <summary>
 		/// Lists one result per line, optionally as "result,page"; the first entry replaces the old
