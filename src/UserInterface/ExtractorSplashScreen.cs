@@ -76,7 +76,7 @@ namespace TalveTo.look4me.UserInterface
         private void InternalCloseSplash()
 		{
 			Close();
-			base.Dispose();;
+			base.Dispose();
 		}
 
 		private void SplashForm_Paint(object sender, PaintEventArgs e)
