@@ -129,7 +129,7 @@ namespace TalveTo.look4me.Action
                 // keeps only the first page.
                 if (!ResultsFunction.Contains(m_result, ((ResultsValueObject)it.Current).Result))
                 {
-                    m_result.Add((ResultsValueObject)it.Current);
+                    m_result.Add(it.Current);
                 }
             }
         }
